@@ -75,6 +75,7 @@ namespace iRemoteWpfApp.Controls
             // This must follow InitializeComponent, because navPad2 is only assigned once the XAML
             // has been loaded.
             currentPad = navPad2;
+            navPad1.Click += ShowHideNavPad;
         }
 
         private void OnPowerButtonClick(object sender, MouseButtonEventArgs e)

@@ -41,6 +41,7 @@ namespace iRemoteWpfApp.Controls
 
         void OnPcInputClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            iRemote.SendRemocon(REMOCONCODE.SOURCE_PC, REMOCON_TYPE.KEY_EVENT);
         }
 
         void OnSrsClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
