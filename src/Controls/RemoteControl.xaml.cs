@@ -481,14 +481,15 @@ namespace iRemoteWpfApp.Controls
         }
 
         /// <summary>
-        /// The channel/volume pad opens only from Collapsed, its XAML starting state. The Visible
-        /// branch leaves it Hidden, and the Hidden case changes nothing.
+        /// The channel/volume pad opens from Collapsed, its XAML starting state, or from Hidden,
+        /// where this handler and ShowHideNavPad leave it.
         /// </summary>
         private void showHideChVolPad(object sender, RoutedEventArgs e)
         {
             switch (chVolPad.Visibility)
             {
                 case Visibility.Collapsed:
+                case Visibility.Hidden:
                     {
                         chVolPad.Visibility = Visibility.Visible;
                         navPad1.Visibility = Visibility.Hidden;
@@ -496,8 +497,6 @@ namespace iRemoteWpfApp.Controls
                         navigation_tab.Visibility = Visibility.Visible;
                         break;
                     }
-                case Visibility.Hidden:
-                    break;
                 case Visibility.Visible:
                     {
                         chVolPad.Visibility = Visibility.Hidden;
