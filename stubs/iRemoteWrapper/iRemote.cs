@@ -1,7 +1,7 @@
 // Replacement for the TV vendor's iRemoteWrapper SDK wrapper, which no package registry serves.
 // It finds TVs with UDP datagrams to port 55000 and controls one over TCP. Each TCP packet is a
-// 16-bit length, then the packet itself: command type, sub-command and data, every number 16 bits,
-// little-endian. Callbacks run on the wrapper's own threads.
+// 16-bit length, then the packet itself: command type, sub-command and data, every number 16 bits in
+// the byte order of the PCs it runs on, little-endian. Callbacks run on the wrapper's own threads.
 using System;
 using System.Collections.Generic;
 using System.IO;
