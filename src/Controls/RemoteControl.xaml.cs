@@ -165,7 +165,7 @@ namespace iRemoteWpfApp.Controls
             // Callbacks are installed before discovery starts so that TVs announced right away
             // still reach AddTv.
             iRemote.InstallUPnPCallback(addTv, delTv);
-            int ret = iRemote.StartUPnP(new StringBuilder("Mobile Simulator"));
+            iRemote.StartUPnP(new StringBuilder("Mobile Simulator"));
         }
 
         #region UPnP Callback Function
