@@ -330,12 +330,10 @@ namespace iRemoteWpfApp.Controls
             {
                 // On every other key release, including keys that change no text, the whole box
                 // content is resent, not just the new character.
-                string s = ((TextBox)sender).Text;
-                byte[] curStr = Encoding.UTF8.GetBytes((string)s);
+                byte[] curStr = Encoding.UTF8.GetBytes(((TextBox)sender).Text);
                 // The length is in UTF-8 bytes, not characters. For example, "é" is one character
                 // but two bytes, so "café" sends 5.
-                int totalDataLen = curStr.Length;
-                iRemote.SendString(curStr, totalDataLen);
+                iRemote.SendString(curStr, curStr.Length);
             }
         }
         private void OnTVPowerButton(object sender, MouseButtonEventArgs e)
